@@ -19,9 +19,8 @@ namespace GetWmi
             try
             {
                 ManagementClass mClass = new ManagementClass("root\\WMI", "LENOVO_GSENSOR_DATA", null);
-                int ret = 0;
-                // With several instances the last one's value wins; with none, 0 is returned,
-                // which Main reads as success.
+                int ret = -1;
+                // With several instances the last one's value wins.
                 foreach (ManagementObject mObject in mClass.GetInstances())
                 {
                     ManagementBaseObject outPara = mObject.InvokeMethod(

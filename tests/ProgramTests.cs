@@ -10,6 +10,7 @@ namespace GetWmi.Tests
         // folder: where under root/WMI the sensor's mode 2 is laid down
         [Theory]
         [InlineData("LENOVO_GSENSOR_DATA/1/GetUsageMode", "yes", 1)]
+        [InlineData("LENOVO_GSENSOR_DATA", "no", 0)]
         [InlineData("", "Exceptionno", 0)]
         public void PrintsWhetherTheSensorAnswers(string folder, string output, int exitCode)
         {
